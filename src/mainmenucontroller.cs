@@ -1,0 +1,74 @@
+using System;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using UnityScript.Lang;
+
+/// <summary>
+/// Menu button script; the quit, howtoplay and back inspector flags choose the action, and with
+/// none set it starts level1.
+/// </summary>
+[Serializable]
+public class mainmenucontroller : MonoBehaviour
+{
+	public bool quit;
+
+	public bool howtoplay;
+
+	public bool back;
+
+	public AudioClip intro;
+
+	public mainmenucontroller()
+	{
+	}
+
+	public virtual void Start()
+	{
+		// Restores normal time on return to the menu, in case a scene was left paused.
+		Time.timeScale = 1f;
+		base.renderer.material.color = Color.black;
+		playSound();
+	}
+
+	public virtual void OnMouseEnter()
+	{
+		base.renderer.material.color = Color.blue;
+	}
+
+	public virtual void OnMouseExit()
+	{
+		base.renderer.material.color = Color.black;
+	}
+
+	public virtual void OnMouseUp()
+	{
+		bool value = true;
+		// The first flag set wins, in the order quit, howtoplay, back.
+		if (quit == value)
+		{
+			// Application.Quit has no effect in the editor.
+			Application.Quit();
+		}
+		else if (howtoplay == value)
+		{
+			Application.LoadLevel("howtoplay");
+		}
+		else if (back == value)
+		{
+			Application.LoadLevel("menu");
+		}
+		else
+		{
+			Application.LoadLevel("level1");
+		}
+	}
+
+	public virtual void playSound()
+	{
+		base.audio.PlayOneShot(intro);
+	}
+
+	public virtual void Main()
+	{
+	}
+}
