@@ -19,7 +19,11 @@ public static class Program
 		};
 		Input.mousePosition = new Vector3(Screen.width / 2f, 0f, 0f);
 		Engine.Load("menu");
-		Engine.Step(0.02f);
+		// The menu's ball rises out of view and goes.
+		while (GameObject.FindGameObjectWithTag("ball"))
+		{
+			Engine.Step(0.02f);
+		}
 		// Click Play: the menu button with no flag set.
 		GameObject play = Engine.scene.First(o => o.GetComponent(typeof(mainmenucontroller)) is mainmenucontroller button && !button.quit && !button.howtoplay && !button.back);
 		Engine.Send(play, "OnMouseUp");

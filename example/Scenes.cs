@@ -16,6 +16,8 @@ public static class Scenes
 				MenuButton(40f);
 				MenuButton(0f).howtoplay = true;
 				MenuButton(-40f).quit = true;
+				GameObject ball = Body("ball", 0f, -80f, false, false);
+				ball.AddComponent<ballmenucontroller>().ball = ball;
 				break;
 			case "howtoplay":
 				new GameObject().AddComponent<howtoplayScript>().skin = new GUISkin();

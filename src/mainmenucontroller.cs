@@ -18,6 +18,18 @@ public class mainmenucontroller : MonoBehaviour
 
 	public AudioClip intro;
 
+	// True while the menu's ball is inside the main camera's view; ballmenucontroller reads it.
+	public static bool ballonscreen
+	{
+		get
+		{
+			GameObject gameObject = GameObject.FindGameObjectWithTag("ball");
+			Vector3 min = Camera.main.ScreenToWorldPoint(new Vector3(0f, 0f, 0f));
+			Vector3 max = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width, Screen.height, 0f));
+			return (bool)gameObject && gameObject.transform.position.x >= min.x && gameObject.transform.position.x <= max.x && gameObject.transform.position.y >= min.y && gameObject.transform.position.y <= max.y;
+		}
+	}
+
 	public mainmenucontroller()
 	{
 	}

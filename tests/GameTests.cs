@@ -11,6 +11,20 @@ using static Play;
 public class GameTests
 {
 	[Fact]
+	public void TheMenuBallRisesAndGoesOnceOutOfView()
+	{
+		Load("menu");
+		GameObject ball = Find("ball");
+		Engine.Step(2f);
+		Frame();
+		Assert.True(ball);
+		Assert.True(ball.transform.position.y > 0f);
+		Engine.Step(3f);
+		Frame();
+		Assert.False(ball);
+	}
+
+	[Fact]
 	public void PlayFromTheMenuClearsLevel1AndLoadsLevel2WithTheScoreOfItsHits()
 	{
 		Load("menu");
