@@ -51,12 +51,12 @@ public class ballcontroller : MonoBehaviour
 			Vector3 position = base.transform.position;
 			Vector3 vector = (v = position);
 			x = (position.y = y);
-			Vector3 vector2 = (base.transform.position = v);
+			Vector3 vector2 = (base.transform.position = position);
 			float x3 = GameObject.FindGameObjectWithTag("paddle").transform.position.x;
 			Vector3 position2 = base.transform.position;
 			Vector3 vector3 = (v2 = position2);
 			x2 = (position2.x = x3);
-			Vector3 vector4 = (base.transform.position = v2);
+			Vector3 vector4 = (base.transform.position = position2);
 			// The ball is slept and handed to the paddle, which holds it until the next left
 			// click.
 			ball.rigidbody.Sleep();

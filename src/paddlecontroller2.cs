@@ -55,7 +55,7 @@ public class paddlecontroller2 : MonoBehaviour
 		Vector3 position = base.transform.position;
 		Vector3 vector = (v = position);
 		float x2 = (position.x = x);
-		Vector3 vector2 = (base.transform.position = v);
+		Vector3 vector2 = (base.transform.position = position);
 		if (!(base.transform.position.x >= 0f - xboundary + maxboundary))
 		{
 			base.transform.position = new Vector3(0f - xboundary + maxboundary, yposition, zposition);
