@@ -79,7 +79,7 @@ public class ballcontroller2 : MonoBehaviour
 		if (col.gameObject.tag == "special")
 		{
 			// Special hits add 1 until the counter reaches 2.
-			if (powerUpCounter == 0 || powerUpCounter == 1)
+			if (powerUpCounter < 2)
 			{
 				powerUpCounter++;
 			}

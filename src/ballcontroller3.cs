@@ -78,7 +78,7 @@ public class ballcontroller3 : MonoBehaviour
 	{
 		if (col.gameObject.tag == "special")
 		{
-			if (powerUpCounter == 0 || powerUpCounter == 1)
+			if (powerUpCounter < 2)
 			{
 				powerUpCounter++;
 			}
