@@ -183,6 +183,8 @@ public class GameTests
 		Assert.Equal(1, (int)script.powerUpCounter);
 		Fall(ball);
 		Assert.Equal(1, (int)script.powerUpCounter);
+		Assert.Equal(2, gamecontroller.lives);
+		Assert.Equal(new Vector3(0f, -85f, 0f), ball.transform.position);
 		Hit(ball, "special");
 		Assert.Equal(0, (int)script.powerUpCounter);
 		Assert.Equal(2 * 20 + 3 * 30 + 100, gamecontroller.score);
