@@ -38,10 +38,6 @@ public class ballcontroller : MonoBehaviour
 
 	public virtual void Update()
 	{
-		Vector3 v;
-		float x;
-		Vector3 v2;
-		float x2;
 		// The negated comparison also treats a NaN height as fallen. Every fall costs one life and
 		// puts the ball back on the paddle.
 		if (!(base.transform.position.y >= -100f))
@@ -49,21 +45,17 @@ public class ballcontroller : MonoBehaviour
 			gamecontroller.lives--;
 			float y = GameObject.FindGameObjectWithTag("paddle").transform.position.y + 5f;
 			Vector3 position = base.transform.position;
-			Vector3 vector = (v = position);
-			x = (position.y = y);
-			Vector3 vector2 = (base.transform.position = position);
-			float x3 = GameObject.FindGameObjectWithTag("paddle").transform.position.x;
+			position.y = y;
+			base.transform.position = position;
+			float x = GameObject.FindGameObjectWithTag("paddle").transform.position.x;
 			Vector3 position2 = base.transform.position;
-			Vector3 vector3 = (v2 = position2);
-			x2 = (position2.x = x3);
-			Vector3 vector4 = (base.transform.position = position2);
+			position2.x = x;
+			base.transform.position = position2;
 			// The ball is slept and handed to the paddle, which holds it until the next left
 			// click.
 			ball.rigidbody.Sleep();
-			paddlecontroller paddlecontroller;
-			paddlecontroller = null;
-			paddlecontroller = (paddlecontroller)GameObject.FindGameObjectWithTag("paddle").GetComponent(typeof(paddlecontroller));
-			paddlecontroller.attachedBall = base.gameObject;
+			paddlecontroller paddle = (paddlecontroller)GameObject.FindGameObjectWithTag("paddle").GetComponent(typeof(paddlecontroller));
+			paddle.attachedBall = base.gameObject;
 			// A lost ball clears any half-built streak, so a special hit before the fall does not
 			// count toward the next one.
 			powerUpCounter = 0;

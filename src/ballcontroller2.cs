@@ -37,10 +37,6 @@ public class ballcontroller2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		Vector3 v;
-		float x;
-		Vector3 v2;
-		float x2;
 		// Lives drop and the ball returns to the paddle. Unlike level one, powerUpCounter is not
 		// reset here.
 		if (!(base.transform.position.y >= -100f))
@@ -48,19 +44,15 @@ public class ballcontroller2 : MonoBehaviour
 			gamecontroller.lives--;
 			float y = GameObject.FindGameObjectWithTag("paddle").transform.position.y + 5f;
 			Vector3 position = base.transform.position;
-			Vector3 vector = (v = position);
-			x = (position.y = y);
-			Vector3 vector2 = (base.transform.position = position);
-			float x3 = GameObject.FindGameObjectWithTag("paddle").transform.position.x;
+			position.y = y;
+			base.transform.position = position;
+			float x = GameObject.FindGameObjectWithTag("paddle").transform.position.x;
 			Vector3 position2 = base.transform.position;
-			Vector3 vector3 = (v2 = position2);
-			x2 = (position2.x = x3);
-			Vector3 vector4 = (base.transform.position = position2);
+			position2.x = x;
+			base.transform.position = position2;
 			ball.rigidbody.Sleep();
-			paddlecontroller2 paddlecontroller;
-			paddlecontroller = null;
-			paddlecontroller = (paddlecontroller2)GameObject.FindGameObjectWithTag("paddle").GetComponent(typeof(paddlecontroller2));
-			paddlecontroller.attachedBall = base.gameObject;
+			paddlecontroller2 paddle = (paddlecontroller2)GameObject.FindGameObjectWithTag("paddle").GetComponent(typeof(paddlecontroller2));
+			paddle.attachedBall = base.gameObject;
 			if (gamecontroller.lives == 0)
 			{
 				Application.LoadLevel("gameover");

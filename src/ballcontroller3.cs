@@ -37,10 +37,6 @@ public class ballcontroller3 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		Vector3 v;
-		float x;
-		Vector3 v2;
-		float x2;
 		// A fall below y -100 costs a life and puts the ball back on paddlecontroller3; the streak
 		// counter is kept.
 		if (!(base.transform.position.y >= -100f))
@@ -48,19 +44,15 @@ public class ballcontroller3 : MonoBehaviour
 			gamecontroller.lives--;
 			float y = GameObject.FindGameObjectWithTag("paddle").transform.position.y + 5f;
 			Vector3 position = base.transform.position;
-			Vector3 vector = (v = position);
-			x = (position.y = y);
-			Vector3 vector2 = (base.transform.position = position);
-			float x3 = GameObject.FindGameObjectWithTag("paddle").transform.position.x;
+			position.y = y;
+			base.transform.position = position;
+			float x = GameObject.FindGameObjectWithTag("paddle").transform.position.x;
 			Vector3 position2 = base.transform.position;
-			Vector3 vector3 = (v2 = position2);
-			x2 = (position2.x = x3);
-			Vector3 vector4 = (base.transform.position = position2);
+			position2.x = x;
+			base.transform.position = position2;
 			ball.rigidbody.Sleep();
-			paddlecontroller3 paddlecontroller3;
-			paddlecontroller3 = null;
-			paddlecontroller3 = (paddlecontroller3)GameObject.FindGameObjectWithTag("paddle").GetComponent(typeof(paddlecontroller3));
-			paddlecontroller3.attachedBall = base.gameObject;
+			paddlecontroller3 paddle = (paddlecontroller3)GameObject.FindGameObjectWithTag("paddle").GetComponent(typeof(paddlecontroller3));
+			paddle.attachedBall = base.gameObject;
 			if (gamecontroller.lives == 0)
 			{
 				Application.LoadLevel("gameover");

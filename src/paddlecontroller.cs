@@ -54,11 +54,9 @@ public class paddlecontroller : MonoBehaviour
 		// Only x follows the mouse; y and z are restored from yposition and zposition only when
 		// clamping.
 		float x = Camera.main.ScreenToWorldPoint(Input.mousePosition).x;
-		Vector3 v;
 		Vector3 position = base.transform.position;
-		Vector3 vector = (v = position);
-		float x2 = (position.x = x);
-		Vector3 vector2 = (base.transform.position = position);
+		position.x = x;
+		base.transform.position = position;
 		if (!(base.transform.position.x >= 0f - xboundary + maxboundary))
 		{
 			base.transform.position = new Vector3(0f - xboundary + maxboundary, yposition, zposition);
@@ -89,10 +87,9 @@ public class paddlecontroller : MonoBehaviour
 
 	public virtual void spawnBall()
 	{
-		GameObject gameObject;
 		// The new ball starts 40 units above the paddle, but Update pulls it to the 5.5 offset on
 		// the next frame.
-		gameObject = (attachedBall = (GameObject)UnityEngine.Object.Instantiate(ballPrefab, base.transform.position + new Vector3(0f, 40f, 0f), Quaternion.identity));
+		attachedBall = (GameObject)UnityEngine.Object.Instantiate(ballPrefab, base.transform.position + new Vector3(0f, 40f, 0f), Quaternion.identity);
 	}
 
 	public virtual void OnCollisionEnter(Collision col)

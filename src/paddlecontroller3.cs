@@ -50,11 +50,9 @@ public class paddlecontroller3 : MonoBehaviour
 	public virtual void Update()
 	{
 		float x = Camera.main.ScreenToWorldPoint(Input.mousePosition).x;
-		Vector3 v;
 		Vector3 position = base.transform.position;
-		Vector3 vector = (v = position);
-		float x2 = (position.x = x);
-		Vector3 vector2 = (base.transform.position = position);
+		position.x = x;
+		base.transform.position = position;
 		if (!(base.transform.position.x >= 0f - xboundary + maxboundary))
 		{
 			base.transform.position = new Vector3(0f - xboundary + maxboundary, yposition, zposition);
@@ -85,9 +83,8 @@ public class paddlecontroller3 : MonoBehaviour
 
 	public virtual void spawnBall()
 	{
-		GameObject gameObject;
 		// The spawn height of 40 lasts only until the next Update snaps the ball down.
-		gameObject = (attachedBall = (GameObject)UnityEngine.Object.Instantiate(ballPrefab, base.transform.position + new Vector3(0f, 40f, 0f), Quaternion.identity));
+		attachedBall = (GameObject)UnityEngine.Object.Instantiate(ballPrefab, base.transform.position + new Vector3(0f, 40f, 0f), Quaternion.identity);
 	}
 
 	public virtual void OnCollisionEnter(Collision col)
