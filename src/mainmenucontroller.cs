@@ -26,7 +26,7 @@ public class mainmenucontroller : MonoBehaviour
 			GameObject gameObject = GameObject.FindGameObjectWithTag("ball");
 			Vector3 min = Camera.main.ScreenToWorldPoint(new Vector3(0f, 0f, 0f));
 			Vector3 max = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width, Screen.height, 0f));
-			return (bool)gameObject && gameObject.transform.position.x >= min.x && gameObject.transform.position.x <= max.x && gameObject.transform.position.y >= min.y && gameObject.transform.position.y <= max.y;
+			return gameObject && gameObject.transform.position.x >= min.x && gameObject.transform.position.x <= max.x && gameObject.transform.position.y >= min.y && gameObject.transform.position.y <= max.y;
 		}
 	}
 
@@ -54,18 +54,17 @@ public class mainmenucontroller : MonoBehaviour
 
 	public virtual void OnMouseUp()
 	{
-		bool value = true;
 		// The first flag set wins, in the order quit, howtoplay, back.
-		if (quit == value)
+		if (quit)
 		{
 			// Application.Quit has no effect in the editor.
 			Application.Quit();
 		}
-		else if (howtoplay == value)
+		else if (howtoplay)
 		{
 			Application.LoadLevel("howtoplay");
 		}
-		else if (back == value)
+		else if (back)
 		{
 			Application.LoadLevel("menu");
 		}

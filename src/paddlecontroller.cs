@@ -67,7 +67,7 @@ public class paddlecontroller : MonoBehaviour
 		}
 		// While a ball is held, the paddle scale is reset and shooting is disabled, so size and
 		// laser power-ups end with the life.
-		if ((bool)attachedBall)
+		if (attachedBall)
 		{
 			base.gameObject.transform.localScale = new Vector3(36f, 4f, 12f);
 			greenpillScript.canShoot = false;
@@ -114,8 +114,7 @@ public class paddlecontroller : MonoBehaviour
 
 	public virtual void shoot()
 	{
-		bool flag = true;
-		if (greenpillScript.canShoot == flag && Input.GetMouseButtonDown(1))
+		if (greenpillScript.canShoot && Input.GetMouseButtonDown(1))
 		{
 			base.audio.PlayOneShot(laserSound, 0.5f);
 			// The laser spawns 10 units up and 3.9 toward the camera, then is pushed upward.

@@ -64,7 +64,7 @@ public class paddlecontroller2 : MonoBehaviour
 		}
 		// Holding the ball resets the scale and turns off shooting, ending paddle power-ups when a
 		// life is lost.
-		if ((bool)attachedBall)
+		if (attachedBall)
 		{
 			base.gameObject.transform.localScale = new Vector3(36f, 4f, 12f);
 			greenpillScript.canShoot = false;
@@ -111,8 +111,7 @@ public class paddlecontroller2 : MonoBehaviour
 
 	public virtual void shoot()
 	{
-		bool flag = true;
-		if (greenpillScript.canShoot == flag && Input.GetMouseButtonDown(1))
+		if (greenpillScript.canShoot && Input.GetMouseButtonDown(1))
 		{
 			base.audio.PlayOneShot(laserSound, 0.5f);
 			// The laser appears 10 above and 3.9 nearer the camera, and is pushed along the

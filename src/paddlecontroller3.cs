@@ -63,7 +63,7 @@ public class paddlecontroller3 : MonoBehaviour
 		}
 		// A held ball means the paddle size is reset and lasers are off, so power-ups end on a
 		// lost life.
-		if ((bool)attachedBall)
+		if (attachedBall)
 		{
 			base.gameObject.transform.localScale = new Vector3(36f, 4f, 12f);
 			greenpillScript.canShoot = false;
@@ -108,8 +108,7 @@ public class paddlecontroller3 : MonoBehaviour
 
 	public virtual void shoot()
 	{
-		bool flag = true;
-		if (greenpillScript.canShoot == flag && Input.GetMouseButtonDown(1))
+		if (greenpillScript.canShoot && Input.GetMouseButtonDown(1))
 		{
 			base.audio.PlayOneShot(laserSound, 0.5f);
 			// Offset 10 up and 3.9 toward the camera so the laser clears the paddle.
