@@ -91,18 +91,18 @@ public class paddlecontroller3 : MonoBehaviour
 	{
 		base.audio.PlayOneShot(paddlesound, 0.5f);
 		ContactPoint[] contacts = col.contacts;
-		int num = 0;
+		int i = 0;
 		int length = contacts.Length;
-		while (num < length)
+		while (i < length)
 		{
-			ContactPoint val = contacts[num];
-			if (val.thisCollider == collider)
+			ContactPoint contact = contacts[i];
+			if (contact.thisCollider == collider)
 			{
 				// Sideways push equals 100 times the hit offset. Example: 8 units left gives -800.
-				float num2 = val.point.x - base.transform.position.x;
-				val.otherCollider.rigidbody.AddForce(100f * num2, 0f, 0f);
+				float offset = contact.point.x - base.transform.position.x;
+				contact.otherCollider.rigidbody.AddForce(100f * offset, 0f, 0f);
 			}
-			num++;
+			i++;
 		}
 	}
 
@@ -112,8 +112,8 @@ public class paddlecontroller3 : MonoBehaviour
 		{
 			base.audio.PlayOneShot(laserSound, 0.5f);
 			// Offset 10 up and 3.9 toward the camera so the laser clears the paddle.
-			Rigidbody obj = (Rigidbody)UnityEngine.Object.Instantiate(laserRigidbody, new Vector3(base.transform.position.x, base.transform.position.y + 10f, base.transform.position.z - 3.9f), base.transform.rotation);
-			obj.AddRelativeForce(Vector3.up * 4250f);
+			Rigidbody laser = (Rigidbody)UnityEngine.Object.Instantiate(laserRigidbody, new Vector3(base.transform.position.x, base.transform.position.y + 10f, base.transform.position.z - 3.9f), base.transform.rotation);
+			laser.AddRelativeForce(Vector3.up * 4250f);
 		}
 	}
 
